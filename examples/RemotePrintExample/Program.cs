@@ -18,10 +18,6 @@ namespace RemotePrintExample
         {
             var request = new ReportGenerateDTO
             {
-                DataFolder = "data",
-                ReportDesignPath = "reports/invoices.rpt",
-                ExportFormat = "pdf",
-                OutputReportPath = "out/invoices.pdf",
                 Parameters = new List<ReportParameterDTO>
                 {
                     new ReportParameterDTO { Name = "Customer", ParameterType = "selectOne", Required = true, Prompt = "Customer", ValueType = "Text", Value = "ACME" },
