@@ -20,7 +20,7 @@ namespace RemotePrintExample
             {
                 Parameters = new List<ReportParameterDTO>
                 {
-                    new ReportParameterDTO { Name = "Customer", ParameterType = "selectOne", Required = true, Prompt = "Customer", ValueType = "Text", Value = "ACME" },
+                    new ReportParameterDTO { Name = "Customer", ParameterType = "selectOne", Required = true, ValueType = "Text", Value = "ACME" },
                     new ReportParameterDTO { Name = "Invoice", ParameterType = "range", ValueType = "Integer", RangeStartValue = "100", RangeEndValue = "200" },
                 }
             };
